@@ -4,6 +4,11 @@ using UnityEngine;
 [Serializable]
 public partial class CameraControl : MonoBehaviour
 {
+    public Transform car;
+    public float distance, height, rotationDamping, heightDamping, zoomRatio;
+    public int defaultFOV;
+    private Vector3 rotationVector;
+
     public CameraControl()
     {
         this.distance = 6.4f;
