@@ -39,7 +39,7 @@ public partial class CameraControl : MonoBehaviour
         this.transform.position = this.car.position;
         // Steps back distance units along the smoothed heading, so the camera trails behind the
         // car.
-        this.transform.position = this.transform.position - ((currentRotation * Vector3.forward) * this.distance);
+        this.transform.position -= (currentRotation * Vector3.forward) * this.distance;
         var position = this.transform.position;
         position.y = currentHeight;
         this.transform.position = position;
